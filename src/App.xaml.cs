@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace beautiful_flower
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -44,16 +44,8 @@ namespace beautiful_flower.dialog
         // ラベルに値を表示する
         public void set(double v)
         {
-            // A one-character value such as 2 is shown as "2.0"; longer values are truncated to
-            // three characters, so 1.25 shows as "1.2".
-            if(v.ToString().Length == 1)
-            {
-                this.label.Content = v.ToString() + ".0";
-            }
-            else
-            {
-                this.label.Content = v.ToString().Substring(0, 3);
-            }
+            // The value is shown with one decimal, such as "2.0" or "10.0".
+            this.label.Content = v.ToString("F1");
         }
 
         // 閉じた時の挙動

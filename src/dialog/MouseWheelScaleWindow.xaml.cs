@@ -44,18 +44,8 @@ namespace beautiful_flower.dialog
         // ラベルに値を表示する
         public void set(double v)
         {
-            // A whole number such as 3 prints as one character and gets ".0" appended; anything
-            // else is cut to three characters, so 2.456 shows as "2.4".
-            if(v.ToString().Length == 1)
-            {
-                this.label.Content = v.ToString() + ".0";
-            }
-            else
-            {
-                // Substring(0, 3) throws if the text is two characters long, for example "10" or
-                // "-1".
-                this.label.Content = v.ToString().Substring(0, 3);
-            }
+            // The value is shown with one decimal, such as "2.0" or "10.0".
+            this.label.Content = v.ToString("F1");
         }
 
         // 閉じた時の挙動

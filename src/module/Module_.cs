@@ -44,13 +44,14 @@ namespace beautiful_flower.module
 				// method returns.
 				bitmap.CacheOption = BitmapCacheOption.OnLoad;
 
-				bitmap.UriSource = new Uri(path, UriKind.Relative);
+				bitmap.UriSource = new Uri(path, UriKind.RelativeOrAbsolute);
 
 				bitmap.EndInit();
 
 				return bitmap;
 			}
-			catch(ArgumentException)
+			// An unknown format gives NotSupportedException and damaged data FileFormatException.
+			catch(Exception e) when (e is ArgumentException || e is NotSupportedException || e is FileFormatException)
 			{
 				return null;
 			}
@@ -84,7 +85,7 @@ namespace beautiful_flower.module
 				bitmap.EndInit();
 				return bitmap;
 			}
-			catch(ArgumentException)
+			catch(Exception e) when (e is ArgumentException || e is NotSupportedException || e is FileFormatException)
 			{
 				return null;
 			}
@@ -116,7 +117,7 @@ namespace beautiful_flower.module
 				bitmap.EndInit();
 				return bitmap;
 			}
-			catch(ArgumentException)
+			catch(Exception e) when (e is ArgumentException || e is NotSupportedException || e is FileFormatException)
 			{
 				return null;
 			}

@@ -90,13 +90,43 @@ namespace beautiful_flower.widget
 
             ObjectAnimationUsingKeyFrames animation = new ObjectAnimationUsingKeyFrames();
             TimeSpan time = TimeSpan.Zero;
+
+            // A frame may hold only the part that changed: it is drawn at its own offset over the
+            // picture so far, and the whole picture at the GIF's full size is the key frame.
+            BitmapMetadata screen = (BitmapMetadata)decoder.Metadata;
+            Rect whole = new Rect(0, 0, Convert.ToInt32(screen.GetQuery("/logscrdesc/Width")), Convert.ToInt32(screen.GetQuery("/logscrdesc/Height")));
+            Geometry kept = new RectangleGeometry(whole);
+            RenderTargetBitmap picture = null;
             foreach(BitmapFrame frame in decoder.Frames)
             {
-                animation.KeyFrames.Add(new DiscreteObjectKeyFrame(frame, KeyTime.FromTimeSpan(time)));
+                BitmapMetadata metadata = (BitmapMetadata)frame.Metadata;
+                Rect rect = new Rect(Convert.ToInt32(metadata.GetQuery("/imgdesc/Left")), Convert.ToInt32(metadata.GetQuery("/imgdesc/Top")), frame.PixelWidth, frame.PixelHeight);
+
+                DrawingVisual visual = new DrawingVisual();
+                using(DrawingContext context = visual.RenderOpen())
+                {
+                    if(picture != null)
+                    {
+                        context.PushClip(kept);
+                        context.DrawImage(picture, whole);
+                        context.Pop();
+                    }
+                    context.DrawImage(frame, rect);
+                }
+                picture = new RenderTargetBitmap((int)whole.Width, (int)whole.Height, 96, 96, PixelFormats.Pbgra32);
+                picture.Render(visual);
+                picture.Freeze();
+                animation.KeyFrames.Add(new DiscreteObjectKeyFrame(picture, KeyTime.FromTimeSpan(time)));
+
+                // Disposal 2 leaves the frame's rectangle cleared before the next frame is drawn.
+                kept = new RectangleGeometry(whole);
+                if(Convert.ToInt32(metadata.GetQuery("/grctlext/Disposal")) == 2)
+                {
+                    kept = new CombinedGeometry(GeometryCombineMode.Exclude, kept, new RectangleGeometry(rect));
+                }
 
                 // The delay is kept in hundredths of a second; 0 or none is taken as 100 ms.
                 int delay = 0;
-                BitmapMetadata metadata = (BitmapMetadata)frame.Metadata;
                 if(metadata.ContainsQuery("/grctlext/Delay"))
                 {
                     delay = Convert.ToInt32(metadata.GetQuery("/grctlext/Delay"));

@@ -785,6 +785,9 @@ namespace beautiful_flower
 		{
 			if(this.thumbnailPanel == null)
 			{
+				// An empty list gives no grid: it would have no cell for the cursor.
+				if(this.fileList.Count == 0)return;
+
 				// Every overlay is removed before the grid opens; the close methods set their
 				// field to null even when it was already null.
 				this.closeSelectorEdit();
@@ -947,7 +950,7 @@ namespace beautiful_flower
 				}
 				case "pictures":
 				{
-					string path = "C:\\Users\\" + Environment.UserName + "\\Pictures";
+					string path = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 					Process.Start("EXPLORER.EXE", "\"" + path + "\"");
 					break;
 				}

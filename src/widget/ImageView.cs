@@ -210,11 +210,12 @@ namespace beautiful_flower.widget
 
         /// <summary>
         /// Shows the file step places on in the list, wrapping round; a path that is no longer
-        /// listed starts again from the first file.
+        /// listed starts again from the first file; an empty list leaves the image as it is.
         /// </summary>
         private void showImage(int step)
         {
             List<string> fileList = this.mainWindow.getFileList();
+            if(fileList.Count == 0)return;
             int index = fileList.IndexOf(this.path);
             index = index < 0 ? 0 : (index + step + fileList.Count) % fileList.Count;
 

@@ -102,7 +102,7 @@ namespace beautiful_flower.widget
                 return;
             }
 
-            if (255 < int.Parse(textbox.Text))
+            if (!int.TryParse(textbox.Text, out int number) || 255 < number)
             {
                 slider.Value = 255;
                 textbox.Text = "255";

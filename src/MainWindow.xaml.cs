@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media;
 using System.Diagnostics;
 using System.IO;
 
@@ -50,7 +49,7 @@ namespace beautiful_flower
 			imageView = new ImageView(this, this.current_filepath); // 画像ビューをセットする
 			this.@base.Children.Add(this.imageView);
 
-			this.@base.Background = (Brush)new ConfigManager().getBackgroundARGB().getBrush();// 背景色の設定
+			this.@base.Background = new ConfigManager().getBackgroundARGB().getBrush();// 背景色の設定
 
 			this.controller = new Controller(this); // コントローラーをセットする
 			this.@base.Children.Add(this.controller);
@@ -909,7 +908,7 @@ namespace beautiful_flower
 
 		public void setBackground(Argb argb)
 		{
-			this.@base.Background = (Brush)argb.getBrush();
+			this.@base.Background = argb.getBrush();
 		}
 
 		public void setControllerColor(Argb argb)

@@ -18,9 +18,7 @@ namespace beautiful_flower.system
         /// </summary>
         public Point getWindowPosition()
         {
-            double x = Settings.Default.window_x;
-            double y = Settings.Default.window_y;
-            return new Point(x, y);
+            return new Point(Settings.Default.window_x, Settings.Default.window_y);
         }
 
         /// <summary>
@@ -35,10 +33,7 @@ namespace beautiful_flower.system
 
         public Size getWindowSize()
         {
-            double width = Settings.Default.window_width;
-            double height = Settings.Default.window_height;
-
-            return new Size(width,height);
+            return new Size(Settings.Default.window_width, Settings.Default.window_height);
         }
 
         public void setWindowSize(double width, double height)
@@ -50,8 +45,7 @@ namespace beautiful_flower.system
 
         public string getCurrentDirPath()
         {
-            string path = Settings.Default.current_dirpath;
-            return path;
+            return Settings.Default.current_dirpath;
         }
 
         public void setCurrentDirPath(string path)
@@ -143,8 +137,7 @@ namespace beautiful_flower.system
         public void setGifAnimationSpeed(double d)
         {
             // The scale must match the divisor in getGifAnimationSpeed().
-            double tmp = d * 10000;
-            Settings.Default.gifanimation_speed = tmp;
+            Settings.Default.gifanimation_speed = d * 10000;
             Settings.Default.Save();
         }
 

@@ -99,14 +99,12 @@ namespace beautiful_flower.widget
         /// </summary>
         public void zoomUp()
         {
-            AnimationManager am = new AnimationManager(this.mainWindow);
-            am.scaling(this, 1.0, 1.5);
+            new AnimationManager(this.mainWindow).scaling(this, 1.0, 1.5);
         }
 
         public void zoomDown()
         {
-            AnimationManager am = new AnimationManager(this.mainWindow);
-            am.scaling(this, 1.5, 1.0);
+            new AnimationManager(this.mainWindow).scaling(this, 1.5, 1.0);
         }
 
         public bool getFlag_breakfile()

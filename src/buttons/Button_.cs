@@ -18,7 +18,7 @@ namespace beautiful_flower.buttons
         private BitmapImage png;
         private BitmapImage png_click;
 
-        public Button_(MainWindow mw,string png,string png_hover)
+        public Button_(MainWindow mw,string png,string png_click)
         {
             mainWindow = mw;
             image = new Image();
@@ -26,8 +26,8 @@ namespace beautiful_flower.buttons
             // 通常時に表示する画像を設定
             this.png = Module_.getBitmap("assets/"+ png +".png");
             
-            // ホバー時に表示する画像を設定
-            png_click = Module_.getBitmap("assets/"+ png_hover +".png");
+            // クリック時に表示する画像を設定
+            this.png_click = Module_.getBitmap("assets/"+ png_click +".png");
             
             // 表示する画像を配置する
             this.Width               = 24;

@@ -89,83 +89,83 @@ namespace beautiful_flower.widget
 
             // Columns are one per 90px, clamped to 5..10. For example, 1000px gives 11, which
             // becomes 10. Rows are clamped to 4..10 in the same way.
-            int max_width = screenWidth / 90;
+            int max_columns = screenWidth / 90;
 
-            if (max_width > 10)
+            if (max_columns > 10)
             {
-                max_width = 10;
+                max_columns = 10;
             }
-            if (max_width < 5)
+            if (max_columns < 5)
             {
-                max_width = 5;
+                max_columns = 5;
             }
 
-            int max_height = screenHeight / 90;
-            if (max_height > 10)
+            int max_rows = screenHeight / 90;
+            if (max_rows > 10)
             {
-                max_height = 10;
+                max_rows = 10;
             }
-            if (max_height < 4)
+            if (max_rows < 4)
             {
-                max_height = 4;
+                max_rows = 4;
             }
 
             int file_total = fileList.Count;
 
-            int height;
-            int width;
+            int rows;
+            int columns;
 
-            if (file_total <= max_width)
+            if (file_total <= max_columns)
             {
-                height = 1;
-                width = file_total;
+                rows = 1;
+                columns = file_total;
             }
             else
             {
                 // Rows are rounded up. For example, 23 files in 10 columns gives 3 rows.
-                height = file_total / max_width;
-                if (file_total % max_width != 0)
+                rows = file_total / max_columns;
+                if (file_total % max_columns != 0)
                 {
-                    height++;
+                    rows++;
                 }
-                width = max_width;
+                columns = max_columns;
             }
 
             // 正確な値を入れること！
-            scrollView.Width = (90 * width) + 20;
-            grid.Width = 90 * width;
+            scrollView.Width = (90 * columns) + 20;
+            grid.Width = 90 * columns;
 
-            // The visible height is capped at max_height rows. The grid keeps its full height, so
+            // The visible height is capped at max_rows rows. The grid keeps its full height, so
             // the remaining rows scroll.
-            if (max_height < height)
+            if (max_rows < rows)
             {
-                scrollView.Height = 90 * max_height;
-                grid.Height = 90 * height;
+                scrollView.Height = 90 * max_rows;
+                grid.Height = 90 * rows;
             }
             else
             {
-                scrollView.Height = 90 * height;
-                grid.Height = 90 * height;
+                scrollView.Height = 90 * rows;
+                grid.Height = 90 * rows;
             }
 
             
             // 行を作る
-            for (int i = 0; i < height; i++)
+            for (int i = 0; i < rows; i++)
             {
                 this.grid.RowDefinitions.Add(new RowDefinition());
 
             }
             // 列を作る
-            for (int i = 0; i < width; i++)
+            for (int i = 0; i < columns; i++)
             {
                 this.grid.ColumnDefinitions.Add(new ColumnDefinition());
             }
 
 
             int file_counter = 0;
-            for (int y = 0; y < height; y++)
+            for (int y = 0; y < rows; y++)
             {
-                for (int x = 0; x < width; x++)
+                for (int x = 0; x < columns; x++)
                 {
 
                     Thumbnail th = new Thumbnail(this.mainWindow, this, fileList[file_counter]);
@@ -189,7 +189,7 @@ namespace beautiful_flower.widget
 
             // The cursor is told the grid shape and file count so it can stay within the filled
             // cells.
-            selectCursor = new SelectCursor(this.mainWindow, this, height, width, file_total);
+            selectCursor = new SelectCursor(this.mainWindow, this, rows, columns, file_total);
             grid.Children.Add(selectCursor);
             selectCursor.reset();
         }
